@@ -1,0 +1,50 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace runingman
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            Sprite sprite = new Sprite();
+            Application.Run(sprite);
+        }
+    }
+
+    public class Sprite : Form
+    {
+        private int x = 50;
+        private int y = 50;
+        private Bitmap sprite;
+        private Bitmap buffer;
+        private Timer timer;
+        private int index;
+        private int colum;
+        private int row;
+
+        public Sprite()
+        {
+            sprite = new Bitmap("sprite.png");
+            // Buffer takes the client size at construction.
+            buffer = new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
+            index = 0;
+        }
+
+        private void render()
+        {
+            Graphics g = Graphics.FromImage(buffer);
+            g.Clear(Color.White);
+            colum = index % 5;
+            row = 1;
+            // Copies one 50x50 cell from the sheet's second row to the buffer's top-left; for
+            // example, index 3 reads the rectangle at (150, 50).
+            g.DrawImage(sprite,0,0,new Rectangle(colum*x,row*y,x,y),GraphicsUnit.Pixel);
+            g.Dispose();
+            // Index runs 0 through 6 before resetting, so columns repeat 0,1,2,3,4,0,1.
+            if (index > 5){
+                index = 0;
+            } else index++;
+        }
+    }
+}
