@@ -29,6 +29,15 @@ namespace runingman
             // Buffer takes the client size at construction.
             buffer = new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
             index = 0;
+            timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += (s, e) => { render(); Invalidate(); };
+            timer.Start();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            e.Graphics.DrawImage(buffer, 0, 0);
         }
 
         private void render()
@@ -41,8 +50,8 @@ namespace runingman
             // example, index 3 reads the rectangle at (150, 50).
             g.DrawImage(sprite,0,0,new Rectangle(colum*x,row*y,x,y),GraphicsUnit.Pixel);
             g.Dispose();
-            // Index runs 0 through 6 before resetting, so columns repeat 0,1,2,3,4,0,1.
-            if (index > 5){
+            // Index runs 0 through 4 before resetting, so columns repeat 0,1,2,3,4.
+            if (index > 3){
                 index = 0;
             } else index++;
         }
