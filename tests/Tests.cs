@@ -17,9 +17,10 @@ public class Tests
         var sprite = new runingman.Sprite();
         var flags = BindingFlags.NonPublic | BindingFlags.Instance;
         var timer = typeof(runingman.Sprite).GetField("timer", flags).GetValue(sprite);
+        var onTick = typeof(Timer).GetMethod("OnTick", flags);
         for (int i = 0; i < 12; i++)
         {
-            typeof(Timer).GetMethod("OnTick", flags).Invoke(timer, new object[] { EventArgs.Empty });
+            onTick.Invoke(timer, new object[] { EventArgs.Empty });
             var shot = new Bitmap(sprite.Width, sprite.Height);
             sprite.DrawToBitmap(shot, new Rectangle(Point.Empty, shot.Size));
             Assert.Equal(colours[i % 5].ToArgb(), shot.GetPixel(25, 25).ToArgb());
