@@ -14,13 +14,13 @@ namespace runingman
 
     public class Sprite : Form
     {
-        private int x = 50;
-        private int y = 50;
+        private int cellWidth = 50;
+        private int cellHeight = 50;
         private Bitmap sprite;
         private Bitmap buffer;
         private Timer timer;
         private int index;
-        private int colum;
+        private int column;
         private int row;
 
         public Sprite()
@@ -44,11 +44,11 @@ namespace runingman
         {
             Graphics g = Graphics.FromImage(buffer);
             g.Clear(Color.White);
-            colum = index % 5;
+            column = index % 5;
             row = 1;
             // Copies one 50x50 cell from the sheet's second row to the buffer's top-left; for
             // example, index 3 reads the rectangle at (150, 50).
-            g.DrawImage(sprite,0,0,new Rectangle(colum*x,row*y,x,y),GraphicsUnit.Pixel);
+            g.DrawImage(sprite,0,0,new Rectangle(column*cellWidth,row*cellHeight,cellWidth,cellHeight),GraphicsUnit.Pixel);
             g.Dispose();
             // Index runs 0 through 4 before resetting, so columns repeat 0,1,2,3,4.
             if (index > 3){
