@@ -7,8 +7,7 @@ namespace runingman
     {
         static void Main(string[] args)
         {
-            Sprite sprite = new Sprite();
-            Application.Run(sprite);
+            Application.Run(new Sprite());
         }
     }
 
